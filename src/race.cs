@@ -75,6 +75,19 @@ namespace F1
 			}
 		}
 
+		/// <summary>
+		/// The keys that race_KeyDown handles are not used to move the focus or press the focused
+		/// button, so that KeyPreview passes them on to it.
+		/// </summary>
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Return)
+			{
+				return false;
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
 		private void btnForward_Click_1(object sender, System.EventArgs e)
 		{
 			frmMain.CircuitForward();
