@@ -529,6 +529,9 @@ namespace F1
 			switch (e.KeyCode)
 			{
 				case Keys.Left:
+					// Handled, so that a combo box with the focus does not hand the key on to its
+					// text box, which would raise it here once more.
+					e.Handled = true;
 					// Store before stepping. StoreResults writes to the current circuit, so
 					// stepping first would save these picks under the next one.
 					StoreResults();
@@ -536,11 +539,13 @@ namespace F1
 					UpdateForm();
 					break;
 				case Keys.Right:
+					e.Handled = true;
 					StoreResults();
 					frmMain.CircuitForward();
 					UpdateForm();
 					break;
 				case Keys.Return:
+					e.Handled = true;
 					// Reloads from stored data without saving, so unsaved picks are dropped.
 					UpdateForm();
 					break;
