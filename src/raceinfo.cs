@@ -188,9 +188,9 @@ namespace F1
 			// btnResults
 			// 
 			this.btnResults.BackColor = System.Drawing.Color.White;
-			this.btnResults.Location = new System.Drawing.Point(30, 248);
+			this.btnResults.Location = new System.Drawing.Point(30, 230);
 			this.btnResults.Name = "btnResults";
-			this.btnResults.Size = new System.Drawing.Size(180, 20);
+			this.btnResults.Size = new System.Drawing.Size(180, 30);
 			this.btnResults.TabIndex = 1;
 			this.btnResults.Text = "results";
 			this.btnResults.Click += new System.EventHandler(this.btnResults_Click);
