@@ -158,9 +158,11 @@ namespace F1.Tests
 					ComboBox pole = Gui.Find<ComboBox>(frmResults, "pole");
 					Assert.True(pos1.Visible);
 					Assert.Equal(frmMain.driver[frmMain.results[18, 0], 0], pos1.Text);
+					pos1.Select();
 					pos1.SelectedIndex = 3;
 					pole.SelectedIndex = 7;
 					Gui.Key(frmResults, Keys.Right);
+					Assert.Equal("GP Australia", Gui.Find<Label>(frmResults, "title").Text);
 					Assert.Equal(3, frmMain.results[18, 0]);
 					Assert.Equal(7, frmMain.poles[18]);
 					Assert.Equal(australia, Row(frmMain.results, 0));

@@ -82,8 +82,12 @@ namespace F1.Tests
 			return (T)form.Controls.Find(name, true)[0];
 		}
 
+		/// <summary>
+		/// A click with the mouse, which gives the button the focus too.
+		/// </summary>
 		public static void Click(Form form, string button)
 		{
+			Find<Button>(form, button).Select();
 			Find<Button>(form, button).PerformClick();
 		}
 
@@ -97,9 +101,16 @@ namespace F1.Tests
 				null, new Type[] { e.GetType() }, null).Invoke(control, new object[] { e });
 		}
 
+		/// <summary>
+		/// A key press as the message loop hands it on: to the control with the focus, after the
+		/// form's own key processing has had its turn.
+		/// </summary>
 		public static void Key(Form form, Keys key)
 		{
-			Raise(form, "OnKeyDown", new KeyEventArgs(key));
+			Control target = form.ActiveControl ?? form;
+			Message msg = Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+			if (target.PreProcessControlMessage(ref msg) != PreProcessControlState.MessageProcessed)
+				typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { msg });
 		}
 	}
 }
