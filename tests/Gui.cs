@@ -92,8 +92,8 @@ namespace F1.Tests
 		}
 
 		/// <summary>
-		/// Raises the control's protected On... event method, as Windows does for a key press
-		/// or a click on a list.
+		/// Raises the control's protected On... event method, as Windows does for a click on a
+		/// list.
 		/// </summary>
 		public static void Raise(Control control, string method, EventArgs e)
 		{
