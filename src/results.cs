@@ -233,6 +233,7 @@ namespace F1
 			// 
 			// pole
 			// 
+			this.pole.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pole.Location = new System.Drawing.Point(49, 208);
 			this.pole.Name = "pole";
 			this.pole.Size = new System.Drawing.Size(174, 22);
@@ -250,6 +251,7 @@ namespace F1
 			// 
 			// pos8
 			// 
+			this.pos8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos8.Location = new System.Drawing.Point(49, 177);
 			this.pos8.Name = "pos8";
 			this.pos8.Size = new System.Drawing.Size(174, 22);
@@ -267,6 +269,7 @@ namespace F1
 			// 
 			// pos7
 			// 
+			this.pos7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos7.Location = new System.Drawing.Point(49, 153);
 			this.pos7.Name = "pos7";
 			this.pos7.Size = new System.Drawing.Size(174, 22);
@@ -284,6 +287,7 @@ namespace F1
 			// 
 			// pos5
 			// 
+			this.pos5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos5.Location = new System.Drawing.Point(49, 105);
 			this.pos5.Name = "pos5";
 			this.pos5.Size = new System.Drawing.Size(174, 22);
@@ -301,6 +305,7 @@ namespace F1
 			// 
 			// pos6
 			// 
+			this.pos6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos6.Location = new System.Drawing.Point(49, 129);
 			this.pos6.Name = "pos6";
 			this.pos6.Size = new System.Drawing.Size(174, 22);
@@ -318,6 +323,7 @@ namespace F1
 			// 
 			// pos4
 			// 
+			this.pos4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos4.Location = new System.Drawing.Point(49, 81);
 			this.pos4.Name = "pos4";
 			this.pos4.Size = new System.Drawing.Size(174, 22);
@@ -335,6 +341,7 @@ namespace F1
 			// 
 			// pos3
 			// 
+			this.pos3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos3.Location = new System.Drawing.Point(49, 57);
 			this.pos3.Name = "pos3";
 			this.pos3.Size = new System.Drawing.Size(174, 22);
@@ -352,6 +359,7 @@ namespace F1
 			// 
 			// pos2
 			// 
+			this.pos2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos2.Location = new System.Drawing.Point(49, 33);
 			this.pos2.Name = "pos2";
 			this.pos2.Size = new System.Drawing.Size(174, 22);
@@ -380,6 +388,7 @@ namespace F1
 			// 
 			// pos1
 			// 
+			this.pos1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.pos1.Location = new System.Drawing.Point(49, 9);
 			this.pos1.Name = "pos1";
 			this.pos1.Size = new System.Drawing.Size(174, 22);

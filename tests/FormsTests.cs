@@ -161,10 +161,13 @@ namespace F1.Tests
 					pos1.Select();
 					pos1.SelectedIndex = 3;
 					pole.SelectedIndex = 7;
+					Gui.Find<ComboBox>(frmResults, "pos2").Select();
+					Gui.Type(frmResults, "Nobody");
 					Gui.Key(frmResults, Keys.Right);
 					Assert.Equal("GP Australia", Gui.Find<Label>(frmResults, "title").Text);
 					Assert.Equal(3, frmMain.results[18, 0]);
 					Assert.Equal(7, frmMain.poles[18]);
+					Assert.InRange(frmMain.results[18, 1], 0, frmMain.NR_DRIVERS - 1);
 					Assert.Equal(australia, Row(frmMain.results, 0));
 					Gui.Key(frmResults, Keys.Left);
 					Assert.Equal("Takuma Sato", pos1.Text);

@@ -107,8 +107,22 @@ namespace F1.Tests
 		/// </summary>
 		public static void Key(Form form, Keys key)
 		{
+			Send(form, 0x100, (IntPtr)key);
+		}
+
+		/// <summary>
+		/// Typing: a character message for each character, handed on as a key press is.
+		/// </summary>
+		public static void Type(Form form, string text)
+		{
+			foreach (char c in text)
+				Send(form, 0x102, (IntPtr)c);
+		}
+
+		static void Send(Form form, int message, IntPtr wParam)
+		{
 			Control target = form.ActiveControl ?? form;
-			Message msg = Message.Create(target.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+			Message msg = Message.Create(target.Handle, message, wParam, IntPtr.Zero);
 			if (target.PreProcessControlMessage(ref msg) != PreProcessControlState.MessageProcessed)
 				typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { msg });
 		}
