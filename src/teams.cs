@@ -191,6 +191,7 @@ namespace F1
 					frmTeam.frmTeams = this;
 					frmTeam.nTeam = nTeam;
 					frmTeam.ShowDialog();
+					frmTeam.Dispose();
 				}
 			}
 		}
