@@ -432,7 +432,7 @@ namespace F1
 		{
 			// nCircuitNr counts from 1 and the per-circuit arrays from 0, e.g. circuit 1 reads row
 			// 0.
-			title.Text = (string)frmMain.info[frmMain.nCircuitNr-1,1];
+			title.Text = frmMain.info[frmMain.nCircuitNr-1,1];
 
 			// circuit has not been finished yet/still random results
 			if (!frmMain.finished[frmMain.nCircuitNr-1] )
@@ -467,15 +467,15 @@ namespace F1
 
 				// results[circuit, 0..7] hold driver rows for places 1 to 8 and poles[circuit]
 				// holds the pole driver row. Each must be a valid row or the lookup throws.
-				pole.Text = frmMain.driver[(int)frmMain.poles[frmMain.nCircuitNr-1],0];
-				pos1.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,0],0];
-				pos2.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,1],0];
-				pos3.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,2],0];
-				pos4.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,3],0];
-				pos5.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,4],0];
-				pos6.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,5],0];
-				pos7.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,6],0];
-				pos8.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,7],0];
+				pole.Text = frmMain.driver[frmMain.poles[frmMain.nCircuitNr-1],0];
+				pos1.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,0],0];
+				pos2.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,1],0];
+				pos3.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,2],0];
+				pos4.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,3],0];
+				pos5.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,4],0];
+				pos6.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,5],0];
+				pos7.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,6],0];
+				pos8.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,7],0];
 
 				// Unfinished circuits show editable combos; pos1.Visible is the flag StoreResults
 				// checks.
@@ -502,15 +502,15 @@ namespace F1
 			{
 				// Finished circuits are read-only: labels replace the combos, so StoreResults
 				// skips them.
-				lpos1.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,0],0];
-				lpos2.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,1],0];
-				lpos3.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,2],0];
-				lpos4.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,3],0];
-				lpos5.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,4],0];
-				lpos6.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,5],0];
-				lpos7.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,6],0];
-				lpos8.Text = frmMain.driver[(int)frmMain.results[frmMain.nCircuitNr-1,7],0];
-				lpole.Text = frmMain.driver[(int)frmMain.poles[frmMain.nCircuitNr-1],0];
+				lpos1.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,0],0];
+				lpos2.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,1],0];
+				lpos3.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,2],0];
+				lpos4.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,3],0];
+				lpos5.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,4],0];
+				lpos6.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,5],0];
+				lpos7.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,6],0];
+				lpos8.Text = frmMain.driver[frmMain.results[frmMain.nCircuitNr-1,7],0];
+				lpole.Text = frmMain.driver[frmMain.poles[frmMain.nCircuitNr-1],0];
 
 				pos1.Visible = false;
 				pos2.Visible = false;
