@@ -124,7 +124,7 @@ namespace F1
 			clickedCol = new ColHeader[listView1.Columns.Count];
 			for (int i = 0; i < listView1.Columns.Count; i++)
 			{
-				ColumnHeader clm = listView1.Columns[i] as ColumnHeader;
+				ColumnHeader clm = listView1.Columns[i];
 				clickedCol[i] = new ColHeader(clm.Text, clm.Width, clm.TextAlign,true);
 				clickedCol[i].ascending = false;
 			}
