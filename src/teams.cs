@@ -169,7 +169,7 @@ namespace F1
 			ListView listview = (ListView)sender;
 			if ( listview.FocusedItem != null)
 			{
-				string nName = listview.FocusedItem.Text;
+				string name = listview.FocusedItem.Text;
 			
 				int nTeam;
 
@@ -178,7 +178,7 @@ namespace F1
 				{
 					// Teams are matched by their shown name; with duplicate names the lowest team
 					// number wins.
-					if (frmMain.team[nTeam,0] == nName)
+					if (frmMain.team[nTeam,0] == name)
 					{
 						break;
 					}
